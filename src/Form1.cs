@@ -145,11 +145,10 @@ namespace COS
                             CardData.PPIs = 2;
                             Log = String.Format("PCI-DIO-48S Parallel Digital I/O Card");
                             this.comboBoxCard.Items.Add(Log);
-                            // Only the first Add moves the index away from -1. That one change
-                            // raises SelectedIndexChanged, which uses whatever CardData.Base holds
-                            // at that moment, before the assignment on the next line.
-                            this.comboBoxCard.SelectedIndex = 0;
+                            // Base is set first: the SelectedIndexChanged raised by the first
+                            // card's index change clears the interrupt at CardData.Base + 11.
                             CardData.Base = Base;
+                            this.comboBoxCard.SelectedIndex = 0;
                             bFlag = true;
                             break; 
  
@@ -160,6 +159,7 @@ namespace COS
                             CardData.PPIs = 1;
                             Log = String.Format("PCI-WDG-CSM or P104 WDG Board");
                             this.comboBoxCard.Items.Add(Log);
+                            CardData.Base = Base;
                             this.comboBoxCard.SelectedIndex = 0;
                             //set this WDG card up:
                             CardData.IsWDG = true;
@@ -168,7 +168,6 @@ namespace COS
                             // session.
                             AIOWDM.WDGInit((Int64)CardNum);
                             this.btnDetectCOS.Enabled = false; //no COS detection for WDG cards
-                            CardData.Base = Base;
                             bFlag = true;
                             break;
 
@@ -176,26 +175,13 @@ namespace COS
                             CardData.PPIs = 1;
                             Log = String.Format("PCIe-DIO-24S-CTR12 Parallel Digital I/O Card");
                             this.comboBoxCard.Items.Add(Log);
+                            CardData.Base = Base;
                             this.comboBoxCard.SelectedIndex = 0; 
 
-                            CardData.Base = Base;
                             bFlag = true;
                             break;
 
                     }
-                    // bFlag never returns to false, so this message is added only for unrecognised
-                    // cards listed before the first recognised one.
-                    if (NumCards == 0 || bFlag == false)
-                    {
-                        Log = String.Format("No Valid Card Found");
-                        this.comboBoxCard.Items.Add(Log);
-                        this.comboBoxCard.SelectedIndex = 0;
-                        this.textBoxMessage.Text = "No valid card was found!";
-                        this.textBoxMessage.Text += "This may mean the card is not installed. ";
-                        this.textBoxMessage.Text += "Check Device Manager for a card and its status";
-                        this.textBoxMessage.Text += "You may consider rebooting your system.";
-                    }
-
                     //create a Default Log (only for active PPIs)
                     if (CardData.PPIs != 0)
                     {
@@ -216,6 +202,17 @@ namespace COS
                             CardData.Log = "AIOWDM provides generic IRQ-handling functions for all cards. \r\n\r\nClick 'Detect Generic IRQs' to handle IRQs for the card selected above.\r\n\r\n";
                         }
                     }
+                }
+                // Runs once, after every card was read, when none was recognised.
+                if (NumCards == 0 || bFlag == false)
+                {
+                    Log = String.Format("No Valid Card Found");
+                    this.comboBoxCard.Items.Add(Log);
+                    this.comboBoxCard.SelectedIndex = 0;
+                    this.textBoxMessage.Text = "No valid card was found!";
+                    this.textBoxMessage.Text += "This may mean the card is not installed. ";
+                    this.textBoxMessage.Text += "Check Device Manager for a card and its status";
+                    this.textBoxMessage.Text += "You may consider rebooting your system.";
                 }
             }
             // Reset so the IRQ thread always waits on card 0.

@@ -84,6 +84,26 @@ namespace COS.Tests
         }
 
         [Fact]
+        public void LoadListsValidCardsAloneAndClearsTheFirstCardsInterrupt()
+        {
+            Start("1234:C000,0E60:D000");
+            Assert.Equal(new[] { "PCI-DIO-48S Parallel Digital I/O Card" }, Find<ComboBox>("comboBoxCard").Items.Cast<string>());
+            Assert.Equal("", Message);
+            form.Close();
+
+            Start("1234:C000");
+            Assert.Equal(new[] { "No Valid Card Found" }, Find<ComboBox>("comboBoxCard").Items.Cast<string>());
+            Assert.StartsWith("No valid card was found!", Message);
+            form.Close();
+
+            AIOWDM.OutPortB(0xD00B, 0xFF);
+            AIOWDM.OutPortB(0x0B, 0xFF);
+            Start("0E60:D000");
+            Assert.Equal(0u, AIOWDM.InPortB(0xD00B));
+            Assert.Equal(0xFFu, AIOWDM.InPortB(0x0B));
+        }
+
+        [Fact]
         public void ChoosingACardClearsItsInterrupt()
         {
             Start("2EE0:C000,0E60:D000");
