@@ -183,10 +183,8 @@ namespace COS
 
                     }
                     //create a Default Log (only for active PPIs)
-                    if (CardData.PPIs != 0)
+                    if (CardData.PPIs != 0 && !CardData.IsWDG)
                     {
-                        // Watchdog IDs set PPIs to 1, so they also take this branch instead of the
-                        // watchdog text below.
                         CardData.Log = "AIOWDM provides generic IRQ-handling functions for all cards and special IRQ-handling functions for COS cards like this one. \r\n\r\nClick 'Detect Generic IRQs' to handle IRQs generically for the card selected above, or 'Detect COS IRQs' to handle IRQs for the card selected above by updating COS data. \r\n\r\n";
                     }
                     else
@@ -230,7 +228,7 @@ namespace COS
         {
             uint ReturnCode;
 
-            while (true)
+            while (!bAbort)
             {
                 //wait here (until aborted) to wait and
                 //service IRQs for the card
@@ -250,10 +248,10 @@ namespace COS
                     //check for program/user abort condition
                     if (!bAbort)
                         ReportError();
-                    // This is the only way out of the loop: a zero return ends the thread.
+                    // A zero return ends the thread; so does bAbort, checked before each wait.
                     return; //end thread exit/ error
                 }
-            }//while(TRUE)
+            }//while(!bAbort)
         } //end MyThreadproc()
 
 
@@ -265,8 +263,8 @@ namespace COS
 
         private void ReportError()
         {
-            // Invoke is synchronous, so the mutex stays held until the UI thread has written the
-            // text.
+            // The mutex is released before the synchronous Invoke, so a UI thread that waits for it
+            // (Exit, closing) cannot block the Invoke.
             mut.WaitOne();
             // Must be read before any other call that could change this thread's last error.
             LastError = Marshal.GetLastWin32Error();
@@ -291,10 +289,10 @@ namespace COS
                     strInfo = "Some error occurred in the driver. IRQ request aborted.";
             }
 
+            mut.ReleaseMutex();
+
             //write final results to text box control
             this.textBoxMessage.Invoke(new UpdateErrTextCallback(this.UpdateErrorText), new object[] { strInfo });
-
-            mut.ReleaseMutex();
 
         }
 
@@ -305,9 +303,9 @@ namespace COS
             // Copied while the mutex is held, so each report shows its own count.
             int count = numIRQ;
 
-            ReceiveGenIRQ(count);
-
             mut.ReleaseMutex();
+
+            ReceiveGenIRQ(count);
         }
 
         //This will respond with generic IRQ count text into the Form

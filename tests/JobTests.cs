@@ -179,6 +179,26 @@ namespace COS.Tests
             Assert.True(waiter.Join(5000));
             Pump(100);
             Assert.StartsWith("Detecting generic IRQs; ", message.Text);
+
+            // Exit pressed while the worker reports an IRQ: the report waits on this UI thread,
+            // so the mutex that Exit takes first must be free, and the worker must then end.
+            Start("0E60:D000", "50");
+            Find<Button>("btnDetectGeneric").PerformClick();
+            Thread.Sleep(300);
+            waiter = (Thread)typeof(Form1).GetField("myThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            var mut = (Mutex)typeof(Form1).GetField("mut", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            bool free = mut.WaitOne(1000);
+            if (free)
+            {
+                mut.ReleaseMutex();
+                Find<Button>("btnExit").PerformClick();
+            }
+            else
+                Environment.SetEnvironmentVariable("AIOWDM_IRQ_MS", null);
+            Pump(300);
+            Assert.True(free);
+            Assert.True(form.IsDisposed);
+            Assert.True(waiter.Join(5000));
         }
     }
 }
