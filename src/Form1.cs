@@ -163,10 +163,9 @@ namespace COS
                             this.comboBoxCard.SelectedIndex = 0;
                             //set this WDG card up:
                             CardData.IsWDG = true;
-                            // The card index is widened to Int64 for the driver call. Once any
-                            // watchdog card is found, COS detection stays disabled for the
-                            // session.
-                            AIOWDM.WDGInit((Int64)CardNum);
+                            // Once any watchdog card is found, COS detection stays disabled for
+                            // the session.
+                            AIOWDM.WDGInit(CardNum);
                             this.btnDetectCOS.Enabled = false; //no COS detection for WDG cards
                             bFlag = true;
                             break;
@@ -232,7 +231,7 @@ namespace COS
             {
                 //wait here (until aborted) to wait and
                 //service IRQs for the card
-                ReturnCode = AIOWDM.WaitForIRQ((Int64)CardNum);
+                ReturnCode = AIOWDM.WaitForIRQ(CardNum);
 
                 //on exit from WaitForIRQ here, check for error 
                 if (ReturnCode != 0)
@@ -363,10 +362,8 @@ namespace COS
 
         private void btnAbort_Click(object sender, EventArgs e)
         {
-            UInt32 ReturnCode = 0;
-
             // Always aborts card 0. A nonzero return means a wait was pending.
-            ReturnCode = AIOWDM.AbortRequest((Int64)0);
+            UInt32 ReturnCode = AIOWDM.AbortRequest(0);
 
             // bAbort stays false, so the waiting thread still reports how its wait ended.
             if (ReturnCode != 0)
@@ -383,9 +380,7 @@ namespace COS
             // Set before AbortRequest so the woken thread reports nothing.
             bAbort = true;
 
-            UInt32 ReturnCode = 0;
-
-            ReturnCode = AIOWDM.AbortRequest((Int64)0);
+            AIOWDM.AbortRequest(0);
 
             mut.ReleaseMutex();
 
@@ -399,9 +394,8 @@ namespace COS
             mut.WaitOne();
             // Also runs when the window's close box is used, not only via Exit.
             bAbort = true; //stop back-up thread
-            UInt32 ReturnCode = 0;
 
-            ReturnCode = AIOWDM.AbortRequest((Int64)0);
+            AIOWDM.AbortRequest(0);
 
             mut.ReleaseMutex();
         }
