@@ -79,7 +79,7 @@ namespace COS
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            Boolean bFlag;
+            Boolean bValidCardFound;
             UInt32 ID;
             UInt32 Base;
             String Log;
@@ -97,7 +97,7 @@ namespace COS
                 MessageBox.Show("ACCESNT.SYS not detected. Please copy ACCESNT.SYS into [NT]/system32/drivers and re-run this sample.", "Warning");
             }
 
-            bFlag = false;
+            bValidCardFound = false;
 
             UInt32 size = 256;
             UInt16[] Data = new UInt16[256];
@@ -134,7 +134,7 @@ namespace COS
                     Status = AIOWDM.QueryCardInfo(CardNum, out ID, out Base, out size, out Log);
                     switch (ID)
                     {
-                        // These two IDs set PPIs but add no combo entry and leave bFlag unchanged.
+                        // These two IDs set PPIs but add no combo entry and leave bValidCardFound unchanged.
                         case 0x0E50:
                             CardData.PPIs = 1;
                             break;
@@ -149,7 +149,7 @@ namespace COS
                             // card's index change clears the interrupt at CardData.Base + 11.
                             CardData.Base = Base;
                             this.comboBoxCard.SelectedIndex = 0;
-                            bFlag = true;
+                            bValidCardFound = true;
                             break; 
  
                         case 0x22C0:
@@ -167,7 +167,7 @@ namespace COS
                             // the session.
                             AIOWDM.WDGInit(CardNum);
                             this.btnDetectCOS.Enabled = false; //no COS detection for WDG cards
-                            bFlag = true;
+                            bValidCardFound = true;
                             break;
 
                         case 0x2EE0: //PCIe-DIO-24S-CTR12 Card
@@ -177,7 +177,7 @@ namespace COS
                             CardData.Base = Base;
                             this.comboBoxCard.SelectedIndex = 0; 
 
-                            bFlag = true;
+                            bValidCardFound = true;
                             break;
 
                     }
@@ -201,7 +201,7 @@ namespace COS
                     }
                 }
                 // Runs once, after every card was read, when none was recognised.
-                if (NumCards == 0 || bFlag == false)
+                if (NumCards == 0 || bValidCardFound == false)
                 {
                     Log = String.Format("No Valid Card Found");
                     this.comboBoxCard.Items.Add(Log);
