@@ -321,7 +321,7 @@ namespace COS
             labelGeneric.Invoke(new UpdateTextCallback(this.UpdateText), new object[] { strNum });
         }
         
-        private void comboBoxAddress_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxCard_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Clear Interrupt, if interrupt has been serviced.
             uint portaddr = (uint)CardData.Base + 11;

@@ -70,7 +70,7 @@ namespace COS
             this.comboBoxCard.Name = "comboBoxCard";
             this.comboBoxCard.Size = new System.Drawing.Size(489, 21);
             this.comboBoxCard.TabIndex = 0;
-            this.comboBoxCard.SelectedIndexChanged += new System.EventHandler(this.comboBoxAddress_SelectedIndexChanged);
+            this.comboBoxCard.SelectedIndexChanged += new System.EventHandler(this.comboBoxCard_SelectedIndexChanged);
             // 
             // textBoxMessage
             // 
@@ -340,7 +340,7 @@ namespace COS
         #endregion
 
         /// <summary>
-        /// Its SelectedIndexChanged is wired to comboBoxAddress_SelectedIndexChanged, so every
+        /// Its SelectedIndexChanged is wired to comboBoxCard_SelectedIndexChanged, so every
         /// index change writes to the card's port.
         /// </summary>
         private System.Windows.Forms.ComboBox comboBoxCard;
